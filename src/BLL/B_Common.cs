@@ -21,6 +21,38 @@ namespace MultiLanguage.BLL
         {
             return dc.GetSettingsOptionValue(pOption);
         }
+
+        /// <summary>
+        /// A copy of the settings, so that edits count only once SaveSettings has run.
+        /// </summary>
+        public DataTable GetSettings()
+        {
+            try
+            {
+                if (Mtd.dtSettings == null)
+                {
+                    dc._ReadXmlToDt(AppDomain.CurrentDomain.BaseDirectory + "\\MultiLanguageToolXML\\Settings.xml", ref Mtd.dtSettings);
+                }
+                return Mtd.dtSettings.Copy();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void SaveSettings(DataTable pDt)
+        {
+            try
+            {
+                dc._SaveDtToXml(AppDomain.CurrentDomain.BaseDirectory + "\\MultiLanguageToolXML\\Settings.xml", pDt);
+                Mtd.dtSettings = pDt;
+            }
+            catch
+            {
+                throw;
+            }
+        }
         #endregion
 
         #region  词语代码
@@ -125,6 +157,36 @@ namespace MultiLanguage.BLL
             try
             {
                 dc._WriteDtToXmlMultiMapping(Mtd.filePathMapping, pDt);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Rows with a FormName and ControlName already mapped take the new WordCode; the others
+        /// are added.
+        /// </summary>
+        public void ImportMapping(DataTable pDt)
+        {
+            try
+            {
+                DataTable dt = GetMapping();
+                foreach (DataRow r in pDt.Rows)
+                {
+                    DataRow[] rows = dt.Select(string.Format("FormName='{0}' and ControlName='{1}'",
+                        r["FormName"].ToString().Replace("'", "''"), r["ControlName"].ToString().Replace("'", "''")));
+                    foreach (DataRow row in rows)
+                    {
+                        row["WordCode"] = r["WordCode"].ToString();
+                    }
+                    if (rows.Length < 1)
+                    {
+                        dt.Rows.Add(r["FormName"].ToString(), r["ControlName"].ToString(), r["WordCode"].ToString());
+                    }
+                }
+                SaveMapping(dt);
             }
             catch
             {

@@ -124,7 +124,7 @@ namespace MultiLanguage.Forms
         {
             try
             {
-                if (dgvForm.SelectedRows != null && dgvForm.SelectedRows.Count > 0)
+                if (dgvForm.SelectedRows != null && dgvForm.SelectedRows.Count > 0 && dgvForm.SelectedRows[0].Cells["FormName"].Value != null)
                 {
                     string formName = dgvForm.SelectedRows[0].Cells["FormName"].Value.ToString().Trim();
                     // Reselecting the same form returns early, so unsaved edits in dtControl are
@@ -327,8 +327,9 @@ namespace MultiLanguage.Forms
                     dtForm.Rows.RemoveAt(count);
                 }
 
-                // Drops every mapping row of the deleted form. The rows in dtControl are left as
-                // they are.
+                // Drops every mapping row of the deleted form, and its controls from dtControl, so
+                // a later write-back under currentFormName cannot file them again.
+                dtControl.Rows.Clear();
                 DataTable dt = dtMapping.Clone();
                 DataRow[] rows = dtMapping.Select(string.Format("FormName <> '{0}'", formName));
                 foreach (DataRow r in rows)

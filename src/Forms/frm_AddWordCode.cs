@@ -398,9 +398,9 @@ namespace MultiLanguage.Forms
                 {
                     if (chkBxQueryOnlyShowEmpty.Checked)
                     {
-                        // This matches only empty strings. A DBNull cell, such as in a freshly
-                        // added row, does not satisfy '= '''.
-                        strFilter += String.Format(" and [{0}] = ''", strLangCode);
+                        // IsNull makes a DBNull cell, such as in a freshly added row or a code
+                        // that never had this language, match like an empty string.
+                        strFilter += String.Format(" and IsNull([{0}], '') = ''", strLangCode);
                     }
                 }
 
