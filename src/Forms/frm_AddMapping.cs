@@ -310,6 +310,10 @@ namespace MultiLanguage.Forms
                 }
                 // Also makes the deleted form current, so later write-backs use this name.
                 string formName = currentFormName = dgvForm.SelectedRows[0].Cells["FormName"].Value.ToString().Trim();
+                // Drops the deleted form's controls before its row is removed: removing the row can
+                // select another form at once, and that write-back must not file them again nor
+                // lose the new form's controls.
+                dtControl.Rows.Clear();
 
                 int count = -1;
                 // Keeps the last matching index, so only one dtForm row is removed even if names
@@ -327,9 +331,7 @@ namespace MultiLanguage.Forms
                     dtForm.Rows.RemoveAt(count);
                 }
 
-                // Drops every mapping row of the deleted form, and its controls from dtControl, so
-                // a later write-back under currentFormName cannot file them again.
-                dtControl.Rows.Clear();
+                // Drops every mapping row of the deleted form.
                 DataTable dt = dtMapping.Clone();
                 DataRow[] rows = dtMapping.Select(string.Format("FormName <> '{0}'", formName));
                 foreach (DataRow r in rows)
