@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MultiLanguage.Forms
@@ -67,6 +68,9 @@ namespace MultiLanguage.Forms
             // any depth are reached.
             foreach (Control subctl in ctl.Controls)
             {
+                // The recursive call runs the Name lookup on this child itself first, so the
+                // branches below set the converted text last.
+                ChgLang(subctl, dt);
                 // The exact type is compared, so subclasses of Label, Button or DataGridView do
                 // not take these branches.
                 if (subctl.GetType() == typeof(Label))
@@ -109,8 +113,6 @@ namespace MultiLanguage.Forms
                         }
                     }
                 }
-                // The recursive call also runs the Name lookup on this child itself.
-                ChgLang(subctl, dt);
             }
         }
         //改变菜单和状态栏
@@ -128,9 +130,9 @@ namespace MultiLanguage.Forms
                 {
                     case "ContextMenuStrip":
                         System.Windows.Forms.ContextMenuStrip cmStrip = ((ContextMenuStrip)fi[i].GetValue(this));
-                        // Only top-level items are translated. Each item is cast to
-                        // ToolStripMenuItem, so another item type in this strip throws.
-                        foreach (ToolStripMenuItem toolms in cmStrip.Items)
+                        // Only top-level menu items are translated. Separators and other item
+                        // types are skipped.
+                        foreach (ToolStripMenuItem toolms in cmStrip.Items.OfType<ToolStripMenuItem>())
                         {
                             DataRow[] rows = dt.Select("ControlName='" + toolms.Name + "'");
                             if (rows.Length > 0)
@@ -161,7 +163,7 @@ namespace MultiLanguage.Forms
                         // An unset MenuStrip field is skipped instead of enumerated.
                         if (mnuStrip == null)
                             continue;
-                        foreach (ToolStripMenuItem toolms in mnuStrip.Items)
+                        foreach (ToolStripMenuItem toolms in mnuStrip.Items.OfType<ToolStripMenuItem>())
                         {
                             DataRow[] rows = dt.Select("ControlName='" + toolms.Name + "'");
                             if (rows.Length > 0)

@@ -1,7 +1,9 @@
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using MultiLanguage.Common;
 using MultiLanguage.DAL;
+using MultiLanguage.Forms;
 using Xunit;
 
 namespace MultiLanguage.Tests
@@ -56,6 +58,38 @@ namespace MultiLanguage.Tests
                 Mtd.Language = "zh-CN";
                 Assert.Equal(2, dwx.GetMultiLanguageWords("frm_O'Brien").Rows.Count);
                 Assert.Empty(dwx.GetMultiLanguageWords("frm_None").Rows);
+            }
+        }
+
+        class frm_Probe : frm_template
+        {
+            ContextMenuStrip cmsProbe = new ContextMenuStrip();
+
+            public frm_Probe()
+            {
+                Name = "frm_Probe";
+                Controls.Add(new Label { Name = "lblProbe" });
+                cmsProbe.Items.Add(new ToolStripSeparator());
+                cmsProbe.Items.Add(new ToolStripMenuItem { Name = "tsmiProbe" });
+            }
+        }
+
+        [Fact]
+        public void LabelsGetLineBreaksAndMenusBesideSeparatorsAreTranslated()
+        {
+            using (new TestFiles(
+                "<WordCode Code='W0001'><Language LanguageCode='zh-CN' LanguageText='语言\\r\\n编号'/></WordCode>" +
+                "<WordCode Code='W0002'><Language LanguageCode='zh-CN' LanguageText='复制'/></WordCode>",
+                "<Form Name='frm_Probe'><Mapping ControlName='lblProbe' WordCode='W0001'/><Mapping ControlName='tsmiProbe' WordCode='W0002'/></Form>"))
+            using (frm_Probe frm = new frm_Probe())
+            {
+                Mtd.Language = "zh-CN";
+                DataTable dt = new D_WordBank_XML().GetMultiLanguageWords("frm_Probe");
+                // Called directly: SetLanguage would show a failure in a message box.
+                typeof(frm_template).GetMethod("ChgLang", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, dt });
+                typeof(frm_template).GetMethod("ChgLang2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { dt });
+                Assert.Equal("语言\r\n编号", frm.Controls["lblProbe"].Text);
+                Assert.Equal("复制", TestFiles.Field<ContextMenuStrip>(frm, "cmsProbe").Items["tsmiProbe"].Text);
             }
         }
     }
