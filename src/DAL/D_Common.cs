@@ -453,7 +453,8 @@ namespace MultiLanguage.DAL
         {
             try
             {
-                if (pDt == null || pDt.Rows.Count < 1)
+                // An empty table still writes an empty Root, so deleting the last form is saved.
+                if (pDt == null)
                 {
                     return;
                 }

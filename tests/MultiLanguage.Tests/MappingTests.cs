@@ -34,6 +34,10 @@ namespace MultiLanguage.Tests
                 doc.Load(files.FullPath("Mapping.xml"));
                 Assert.Equal(new[] { "frm_Main", "frm_Other" }, doc.SelectNodes("/Root/Form").Cast<XmlElement>().Select(e => e.GetAttribute("Name")));
                 Assert.Equal(Rows(dt), Rows(bc.GetMapping()));
+
+                dt.Clear();
+                bc.SaveMapping(dt);
+                Assert.Empty(bc.GetMapping().Rows);
             }
         }
 
