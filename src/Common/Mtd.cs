@@ -73,13 +73,12 @@ namespace MultiLanguage.Common
             // Non-ASCII characters give more than 8 UTF-8 bytes, and DES then rejects the key, so
             // an empty string is returned.
             Byte[] btKey = Encoding.UTF8.GetBytes(Key.Substring(0, 8));
-            Byte[] byIV = IV;
             Byte[] inputByteArray = Encoding.UTF8.GetBytes(str);
             try
             {
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(btKey, byIV), CryptoStreamMode.Write);
+                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(btKey, IV), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
                 return Convert.ToBase64String(ms.ToArray());
@@ -102,7 +101,6 @@ namespace MultiLanguage.Common
             {
                 // Here a short key throws inside the try, so it also gives an empty string.
                 Byte[] btKey = Encoding.UTF8.GetBytes(Key.Substring(0, 8));
-                Byte[] byIV = IV;
 
                 // Input that is not valid Base64, or a wrong key, ends in the catch and returns an
                 // empty string.
@@ -110,7 +108,7 @@ namespace MultiLanguage.Common
 
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(btKey, byIV), CryptoStreamMode.Write);
+                CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(btKey, IV), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
                 return Encoding.UTF8.GetString(ms.ToArray());

@@ -127,18 +127,16 @@ namespace MultiLanguage.DAL
                                 // that appears on a later row only makes the indexer throw.
                                 if (t == 0)
                                 {
-                                    foreach (var item in xe.Attributes)
+                                    foreach (XmlAttribute xa in xe.Attributes)
                                     {
-                                        XmlAttribute xa = (XmlAttribute)item;
                                         pDt.Columns.Add(xa.Name);
                                     }
                                     t = 1;
                                 }
 
                                 DataRow nRow = pDt.NewRow();
-                                foreach (var item in xe.Attributes)
+                                foreach (XmlAttribute xa in xe.Attributes)
                                 {
-                                    XmlAttribute xa = (XmlAttribute)item;
                                     nRow[xa.Name] = xe.GetAttribute(xa.Name);
                                 }
                                 pDt.Rows.Add(nRow);

@@ -99,8 +99,7 @@ namespace MultiLanguage.Forms
                           group m by m.Field<string>("FormName") into g
                           orderby g.First().Field<string>("FormName")
                           select g;
-                List<IGrouping<string, DataRow>> l = qry.ToList();
-                l.ForEach(q => dtForm.Rows.Add(q.First().Field<string>("FormName")));
+                qry.ToList().ForEach(q => dtForm.Rows.Add(q.First().Field<string>("FormName")));
                 dgvForm.DataSource = dtForm;
             }
             catch (Exception ex)

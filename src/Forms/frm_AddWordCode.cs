@@ -337,9 +337,8 @@ namespace MultiLanguage.Forms
                 //先设定显示的列
                 if (strLangCode == "")
                 {
-                    foreach (var col in dgvWordCode.Columns)
+                    foreach (DataGridViewColumn c in dgvWordCode.Columns)
                     {
-                        DataGridViewColumn c = (DataGridViewColumn)col;
                         if (c.Name != "WordCode")
                         {
                             c.Visible = true;
@@ -348,9 +347,8 @@ namespace MultiLanguage.Forms
                 }
                 else
                 {
-                    foreach (var col in dgvWordCode.Columns)
+                    foreach (DataGridViewColumn c in dgvWordCode.Columns)
                     {
-                        DataGridViewColumn c = (DataGridViewColumn)col;
                         if (c.Name != "WordCode" && c.Name != "WordName")
                         {
                             if (c.Name == "zh-CN")

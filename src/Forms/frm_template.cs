@@ -55,8 +55,7 @@ namespace MultiLanguage.Forms
         //设置窗体window控件的值
         private void ChgLang(Control ctl, DataTable dt)
         {
-            string strControlName = string.Empty;
-            strControlName = ctl.Name;
+            string strControlName = ctl.Name;
 
             // Matching is by control Name against the ControlName column. Only the first matching
             // row is used.
@@ -75,7 +74,7 @@ namespace MultiLanguage.Forms
                 // not take these branches.
                 if (subctl.GetType() == typeof(Label))
                 {
-                    strControlName = ((Label)subctl).Name;
+                    strControlName = subctl.Name;
                     rows = dt.Select("ControlName='" + strControlName + "'");
                     if (rows.Length > 0)
                     {
@@ -84,18 +83,18 @@ namespace MultiLanguage.Forms
                         // backslash-n, which become a real line break here. For example, the
                         // stored "A\r\nB" shows on two lines.
                         sb.Replace(@"\r\n", "\r\n");
-                        ((Label)subctl).Text = sb.ToString();
+                        subctl.Text = sb.ToString();
                     }
                 }
                 else if (subctl.GetType() == typeof(Button))
                 {
-                    strControlName = ((Button)subctl).Name;
+                    strControlName = subctl.Name;
                     rows = dt.Select("ControlName='" + strControlName + "'");
                     if (rows.Length > 0)
                     {
                         System.Text.StringBuilder sb = new System.Text.StringBuilder(rows[0]["ControlText"].ToString());
                         sb.Replace(@"\r\n", "\r\n");
-                        ((Button)subctl).Text = sb.ToString();
+                        subctl.Text = sb.ToString();
                     }
                 }
                 else if (subctl.GetType() == typeof(DataGridView))
