@@ -364,16 +364,16 @@ namespace MultiLanguage.DAL
                     // Sorting before grouping keeps the codes and the languages within each code
                     // in order in the file.
                     var groups = (from DataRow d in pDt.AsEnumerable() orderby d.Field<string>("WordCode"), d.Field<string>("LanguageCode") 
-                                  group d by d.Field<string>("WordCode") into group1 select group1).ToList();
+                                  group d by d.Field<string>("WordCode") into g select g).ToList();
                     foreach (var item in groups)
                     {
                         XmlNode WordCodeNode = xmlDoc.CreateNode(XmlNodeType.Element, "WordCode", null);
                         ((XmlElement)WordCodeNode).SetAttribute("Code", item.First().Field<string>("WordCode"));
-                        item.ToList().ForEach(qq =>
+                        item.ToList().ForEach(dr =>
                         {
                             XmlNode LanNode = xmlDoc.CreateNode(XmlNodeType.Element, "Language", null);
-                            ((XmlElement)LanNode).SetAttribute("LanguageCode", qq.Field<string>("LanguageCode"));
-                            ((XmlElement)LanNode).SetAttribute("LanguageText", qq.Field<string>("LanguageText"));
+                            ((XmlElement)LanNode).SetAttribute("LanguageCode", dr.Field<string>("LanguageCode"));
+                            ((XmlElement)LanNode).SetAttribute("LanguageText", dr.Field<string>("LanguageText"));
                             WordCodeNode.AppendChild(LanNode);
                         });
                         root.AppendChild(WordCodeNode);
@@ -474,16 +474,16 @@ namespace MultiLanguage.DAL
                     xmlDoc.AppendChild(root);
 
                     var groups = (from DataRow d in pDt.AsEnumerable() orderby d.Field<string>("FormName"), d.Field<string>("ControlName")
-                                  group d by d.Field<string>("FormName") into group1 select group1).ToList();
+                                  group d by d.Field<string>("FormName") into g select g).ToList();
                     foreach (var item in groups)
                     {
                         XmlNode FormNode = xmlDoc.CreateNode(XmlNodeType.Element, "Form", null);
                         ((XmlElement)FormNode).SetAttribute("Name", item.First().Field<string>("FormName"));
-                        item.ToList().ForEach(qq =>
+                        item.ToList().ForEach(dr =>
                         {
                             XmlNode MapNode = xmlDoc.CreateNode(XmlNodeType.Element, "Mapping", null);
-                            ((XmlElement)MapNode).SetAttribute("ControlName", qq.Field<string>("ControlName"));
-                            ((XmlElement)MapNode).SetAttribute("WordCode", qq.Field<string>("WordCode"));
+                            ((XmlElement)MapNode).SetAttribute("ControlName", dr.Field<string>("ControlName"));
+                            ((XmlElement)MapNode).SetAttribute("WordCode", dr.Field<string>("WordCode"));
                             FormNode.AppendChild(MapNode);
                         });
                         root.AppendChild(FormNode);

@@ -314,20 +314,20 @@ namespace MultiLanguage.Forms
                 // lose the new form's controls.
                 dtControl.Rows.Clear();
 
-                int count = -1;
+                int dtFormRowIndex = -1;
                 // Keeps the last matching index, so only one dtForm row is removed even if names
                 // repeat.
                 for (int i = 0; i < dtForm.Rows.Count; i++)
                 {
                     if (dtForm.Rows[i]["FormName"].ToString().Trim() == currentFormName)
                     {
-                        count = i;
+                        dtFormRowIndex = i;
                     }
                 }
 
-                if (count > -1)
+                if (dtFormRowIndex > -1)
                 {
-                    dtForm.Rows.RemoveAt(count);
+                    dtForm.Rows.RemoveAt(dtFormRowIndex);
                 }
 
                 // Drops every mapping row of the deleted form.
@@ -376,17 +376,17 @@ namespace MultiLanguage.Forms
                 }
                 List<string> lstNameDel = new List<string>();
 
-                List<int> lisRow = new List<int>();
+                List<int> lstRow = new List<int>();
                 // Several selected cells in one row must count once, so row indexes are collected
                 // without duplicates.
                 foreach (DataGridViewCell cell in dgvControl.SelectedCells)
                 {
-                    if (lisRow.IndexOf(cell.RowIndex) < 0)
+                    if (lstRow.IndexOf(cell.RowIndex) < 0)
                     {
-                        lisRow.Add(cell.RowIndex);
+                        lstRow.Add(cell.RowIndex);
                     }
                 }
-                foreach (int i in lisRow)
+                foreach (int i in lstRow)
                 {
                     // Names are gathered before any removal, because removing rows shifts the
                     // grid's row indexes.
@@ -395,18 +395,18 @@ namespace MultiLanguage.Forms
 
                 foreach (string name in lstNameDel)
                 {
-                    int count = -1;
+                    int dtControlRowIndex = -1;
                     // Only the last row with this name is removed per selected name.
                     for (int i = 0; i < dtControl.Rows.Count; i++)
                     {
                         if (dtControl.Rows[i]["ControlName"].ToString().Trim() == name)
                         {
-                            count = i;
+                            dtControlRowIndex = i;
                         }
                     }
-                    if (count > -1)
+                    if (dtControlRowIndex > -1)
                     {
-                        dtControl.Rows.RemoveAt(count);
+                        dtControl.Rows.RemoveAt(dtControlRowIndex);
                     }
                 }
 
